@@ -1,0 +1,30 @@
+using System;
+using System.Collections;
+
+[Serializable]
+public class Level40unlocker : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GUITexture Finish;
+
+	public virtual void  Start()
+	{
+		this.Finish.enabled = false;
+	}
+
+	public IEnumerator OnTriggerEnter(UnityEngine.Collider other)
+	{
+		if (other.gameObject.tag == "Player") {
+			UnityEngine.Time.timeScale = 0;
+		}
+		// Each level stores its own number under its own key; unlike most levels, this one returns
+		// to the main menu afterwards.
+		UnityEngine.PlayerPrefs.SetInt("SavedLevel40", 40);
+		this.Finish.enabled = true;
+		yield return new UnityEngine.WaitForSeconds(2);
+		UnityEngine.Application.LoadLevel("mainmenu");
+	}
+
+	public virtual void  Main()
+	{
+	}
+}
