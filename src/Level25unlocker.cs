@@ -20,7 +20,7 @@ public class Level25unlocker : UnityEngine.MonoBehaviour
 		// returns to the second level menu.
 		UnityEngine.PlayerPrefs.SetInt("SavedLevel25", 25);
 		this.Finish.enabled = true;
-		yield return new UnityEngine.WaitForSeconds(2);
+		yield return new UnityEngine.WaitForSecondsRealtime(2);
 		UnityEngine.Application.LoadLevel("levelmenu2");
 	}
 

@@ -20,7 +20,7 @@ public class Level28unlocker : UnityEngine.MonoBehaviour
 		// returns to the second level menu.
 		UnityEngine.PlayerPrefs.SetInt("SavedLevel28", 28);
 		this.Finish.enabled = true;
-		yield return new UnityEngine.WaitForSeconds(2);
+		yield return new UnityEngine.WaitForSecondsRealtime(2);
 		UnityEngine.Application.LoadLevel("levelmenu2");
 	}
 

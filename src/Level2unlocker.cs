@@ -20,7 +20,7 @@ public class Level2unlocker : UnityEngine.MonoBehaviour
 		// progress only for this level.
 		UnityEngine.PlayerPrefs.SetInt("SavedLevel2", 2);
 		this.Finish.enabled = true;
-		yield return new UnityEngine.WaitForSeconds(2);
+		yield return new UnityEngine.WaitForSecondsRealtime(2);
 		UnityEngine.Application.LoadLevel("levelmenu");
 	}
 

@@ -20,7 +20,7 @@ public class Level40unlocker : UnityEngine.MonoBehaviour
 		// to the main menu afterwards.
 		UnityEngine.PlayerPrefs.SetInt("SavedLevel40", 40);
 		this.Finish.enabled = true;
-		yield return new UnityEngine.WaitForSeconds(2);
+		yield return new UnityEngine.WaitForSecondsRealtime(2);
 		UnityEngine.Application.LoadLevel("mainmenu");
 	}
 

@@ -20,7 +20,7 @@ public class Level48unlocker : UnityEngine.MonoBehaviour
 		// to the main menu afterwards.
 		UnityEngine.PlayerPrefs.SetInt("SavedLevel48", 48);
 		this.Finish.enabled = true;
-		yield return new UnityEngine.WaitForSeconds(2);
+		yield return new UnityEngine.WaitForSecondsRealtime(2);
 		UnityEngine.Application.LoadLevel("mainmenu");
 	}
 

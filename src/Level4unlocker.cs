@@ -20,7 +20,7 @@ public class Level4unlocker : UnityEngine.MonoBehaviour
 		// progress only for this level.
 		UnityEngine.PlayerPrefs.SetInt("SavedLevel4", 4);
 		this.Finish.enabled = true;
-		yield return new UnityEngine.WaitForSeconds(2);
+		yield return new UnityEngine.WaitForSecondsRealtime(2);
 		UnityEngine.Application.LoadLevel("levelmenu");
 	}
 

@@ -20,7 +20,7 @@ public class Level6unlocker : UnityEngine.MonoBehaviour
 		// progress only for this level.
 		UnityEngine.PlayerPrefs.SetInt("SavedLevel6", 6);
 		this.Finish.enabled = true;
-		yield return new UnityEngine.WaitForSeconds(2);
+		yield return new UnityEngine.WaitForSecondsRealtime(2);
 		UnityEngine.Application.LoadLevel("levelmenu");
 	}
 
