@@ -42,16 +42,16 @@ public class mainmenu : UnityEngine.MonoBehaviour
 				this.guiTexture.texture = this.play;
 			} else if (touchx.phase == UnityEngine.TouchPhase.Ended && (this.PLAY as Object) != null) {
 				this.guiTexture.texture = this.playopak;
-				if (touchx.phase == UnityEngine.TouchPhase.Stationary && this.RATE.HitTest(touchx.position)) {
-					this.guiTexture.texture = this.rate;
-				} else if (touchx.phase == UnityEngine.TouchPhase.Ended && (this.RATE as Object) != null) {
-					this.guiTexture.texture = this.rateopak;
-					if (touchx.phase == UnityEngine.TouchPhase.Stationary && this.EXIT.HitTest(touchx.position)) {
-						this.guiTexture.texture = this.exit;
-					} else if (touchx.phase == UnityEngine.TouchPhase.Ended && (this.EXIT as Object) != null) {
-						this.guiTexture.texture = this.exitopak;
-					}
-				}
+			}
+			if (touchx.phase == UnityEngine.TouchPhase.Stationary && this.RATE.HitTest(touchx.position)) {
+				this.guiTexture.texture = this.rate;
+			} else if (touchx.phase == UnityEngine.TouchPhase.Ended && (this.RATE as Object) != null) {
+				this.guiTexture.texture = this.rateopak;
+			}
+			if (touchx.phase == UnityEngine.TouchPhase.Stationary && this.EXIT.HitTest(touchx.position)) {
+				this.guiTexture.texture = this.exit;
+			} else if (touchx.phase == UnityEngine.TouchPhase.Ended && (this.EXIT as Object) != null) {
+				this.guiTexture.texture = this.exitopak;
 			}
 		}
 	}
