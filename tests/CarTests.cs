@@ -21,31 +21,35 @@ public class CarTests : Scene
         wheels = new[] { Add<WheelCollider>("FL"), Add<WheelCollider>("FR"), Add<WheelCollider>("RL"), Add<WheelCollider>("RR") };
     }
 
-    CarControl PlainCar()
+    // The parts both cars have, set as the Inspector sets them.
+    T Car<T>(string name) where T : MonoBehaviour, new()
     {
-        var car = Add<CarControl>("Car");
+        var car = Add<T>(name);
         car.gameObject.AddComponent<Rigidbody>();
         car.gameObject.AddComponent<AudioSource>();
-        (car.Wheel_FL, car.Wheel_FR, car.Wheel_RL, car.Wheel_RR) = (FL, FR, RL, RR);
-        car.GearRatio = new[] { 4f, 2.5f, 1.5f };
-        car.COM = new GameObject("COM").transform;
-        car.vites = gear;
+        dynamic parts = car;
+        parts.Wheel_FL = FL;
+        parts.Wheel_FR = FR;
+        parts.Wheel_RL = RL;
+        parts.Wheel_RR = RR;
+        parts.GearRatio = new[] { 4f, 2.5f, 1.5f };
+        parts.COM = new GameObject("COM").transform;
+        parts.vites = gear;
+        parts.skidAudio = Add<AudioSource>(name + " skid");
+        return car;
+    }
+
+    CarControl PlainCar()
+    {
+        var car = Car<CarControl>("Car");
         car.Finished = new GameObject("Finished");
-        car.skidAudio = Add<AudioSource>("skid");
         return car;
     }
 
     CarControldrift DriftCar()
     {
-        var car = Add<CarControldrift>("Drift car");
-        car.gameObject.AddComponent<Rigidbody>();
-        car.gameObject.AddComponent<AudioSource>();
-        (car.Wheel_FL, car.Wheel_FR, car.Wheel_RL, car.Wheel_RR) = (FL, FR, RL, RR);
-        car.GearRatio = new[] { 4f, 2.5f, 1.5f };
-        car.COM = new GameObject("COM").transform;
-        car.vites = gear;
+        var car = Car<CarControldrift>("Drift car");
         car.blow = Add<AudioSource>("blow");
-        car.skidAudio = Add<AudioSource>("drift skid");
         car.direksiyon = new GameObject("direksiyon");
         return car;
     }
