@@ -138,9 +138,10 @@ public class CarControldrift : MonoBehaviour {
                             * this.motorInputTouch);
             }
             // ARKAYA HAREKET
+            // The rear brakes are left to the brake pedal.
             if ((this.motorInput >= 0)) {
-                this.Wheel_RL.brakeTorque = 600;
-                this.Wheel_RR.brakeTorque = 600;
+                this.Wheel_FL.brakeTorque = 0;
+                this.Wheel_FR.brakeTorque = 0;
             }
             else {
                 if ((this.motorInput < 0)) {

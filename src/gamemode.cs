@@ -51,7 +51,7 @@ public class gamemode : MonoBehaviour
             var index = 0;
             {
                 var touches = Input.touches;
-                for (var count = ((Array)touches).Length; index < count; index ++ )
+                for (var count = ((System.Array)touches).Length; index < count; index ++ )
                 {
                     // Collect and free are exclusive; showing one hides the other, which the drift
                     // tap reads later.

@@ -108,7 +108,18 @@ public class CarTests : Scene
         foreach (var wheel in wheels)
         {
             Near(600 / 4f, wheel.motorTorque);
+            Near(0, wheel.brakeTorque);
         }
+        // The brake pedal holds the rears while the gas is held, until a finger lifts.
+        Touches(Finger(TouchPhase.Stationary, Centre(gas)), Finger(TouchPhase.Began, Centre(brake), 1));
+        Step();
+        Touches(Finger(TouchPhase.Stationary, Centre(gas)), Finger(TouchPhase.Stationary, Centre(brake), 1));
+        Step();
+        Near(600, RL.brakeTorque);
+        Near(600, RR.brakeTorque);
+        Touches(Finger(TouchPhase.Stationary, Centre(gas)), Finger(TouchPhase.Ended, Centre(brake), 1));
+        Step();
+        Near(0, RL.brakeTorque);
         TurnWheel();
         Assert.True(steering.EgimiAl() > 0);
         Near(10 * steering.EgimiAl(), FL.steerAngle);
