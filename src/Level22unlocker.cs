@@ -15,13 +15,14 @@ public class Level22unlocker : UnityEngine.MonoBehaviour
 	{
 		if (other.gameObject.tag == "Player") {
 			UnityEngine.Time.timeScale = 0;
+			// Each level stores its own number under its own key, so finishing this level records
+			// progress only for this level.
+			UnityEngine.PlayerPrefs.SetInt("SavedLevel22", 22);
+			this.Finish.enabled = true;
+			yield return new UnityEngine.WaitForSecondsRealtime(2);
+			UnityEngine.Time.timeScale = 1;
+			UnityEngine.Application.LoadLevel("levelmenu");
 		}
-		// Each level stores its own number under its own key, so finishing this level records
-		// progress only for this level.
-		UnityEngine.PlayerPrefs.SetInt("SavedLevel22", 22);
-		this.Finish.enabled = true;
-		yield return new UnityEngine.WaitForSecondsRealtime(2);
-		UnityEngine.Application.LoadLevel("levelmenu");
 	}
 
 	public virtual void  Main()

@@ -15,13 +15,14 @@ public class Level30unlocker : UnityEngine.MonoBehaviour
 	{
 		if (other.gameObject.tag == "Player") {
 			UnityEngine.Time.timeScale = 0;
+			// Each level stores its own number under its own key; unlike most levels, this one returns
+			// to the main menu afterwards.
+			UnityEngine.PlayerPrefs.SetInt("SavedLevel30", 30);
+			this.Finish.enabled = true;
+			yield return new UnityEngine.WaitForSecondsRealtime(2);
+			UnityEngine.Time.timeScale = 1;
+			UnityEngine.Application.LoadLevel("mainmenu");
 		}
-		// Each level stores its own number under its own key; unlike most levels, this one returns
-		// to the main menu afterwards.
-		UnityEngine.PlayerPrefs.SetInt("SavedLevel30", 30);
-		this.Finish.enabled = true;
-		yield return new UnityEngine.WaitForSecondsRealtime(2);
-		UnityEngine.Application.LoadLevel("mainmenu");
 	}
 
 	public virtual void  Main()

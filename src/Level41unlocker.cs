@@ -15,13 +15,14 @@ public class Level41unlocker : UnityEngine.MonoBehaviour
 	{
 		if (other.gameObject.tag == "Player") {
 			UnityEngine.Time.timeScale = 0;
+			// Each level stores its own number under its own key; after the finish image, this level
+			// returns to the second level menu.
+			UnityEngine.PlayerPrefs.SetInt("SavedLevel41", 41);
+			this.Finish.enabled = true;
+			yield return new UnityEngine.WaitForSecondsRealtime(2);
+			UnityEngine.Time.timeScale = 1;
+			UnityEngine.Application.LoadLevel("levelmenu2");
 		}
-		// Each level stores its own number under its own key; after the finish image, this level
-		// returns to the second level menu.
-		UnityEngine.PlayerPrefs.SetInt("SavedLevel41", 41);
-		this.Finish.enabled = true;
-		yield return new UnityEngine.WaitForSecondsRealtime(2);
-		UnityEngine.Application.LoadLevel("levelmenu2");
 	}
 
 	public virtual void  Main()

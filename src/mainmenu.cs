@@ -16,11 +16,10 @@ public class mainmenu : UnityEngine.MonoBehaviour
 
 	public virtual void  Start()
 	{
-		// All three assignments target this object's own texture, so only the last one remains
-		// visible when Start ends.
-		this.guiTexture.texture = this.playopak;
-		this.guiTexture.texture = this.rateopak;
-		this.guiTexture.texture = this.exitopak;
+		// Each button starts with its translucent image.
+		this.PLAY.texture = this.playopak;
+		this.RATE.texture = this.rateopak;
+		this.EXIT.texture = this.exitopak;
 	}
 
 	public virtual void  Awake()
@@ -39,19 +38,19 @@ public class mainmenu : UnityEngine.MonoBehaviour
 		foreach (UnityEngine.Touch touchx in UnityEngine.Input.touches)
 		{
 			if (touchx.phase == UnityEngine.TouchPhase.Stationary && this.PLAY.HitTest(touchx.position)) {
-				this.guiTexture.texture = this.play;
+				this.PLAY.texture = this.play;
 			} else if (touchx.phase == UnityEngine.TouchPhase.Ended && (this.PLAY as Object) != null) {
-				this.guiTexture.texture = this.playopak;
+				this.PLAY.texture = this.playopak;
 			}
 			if (touchx.phase == UnityEngine.TouchPhase.Stationary && this.RATE.HitTest(touchx.position)) {
-				this.guiTexture.texture = this.rate;
+				this.RATE.texture = this.rate;
 			} else if (touchx.phase == UnityEngine.TouchPhase.Ended && (this.RATE as Object) != null) {
-				this.guiTexture.texture = this.rateopak;
+				this.RATE.texture = this.rateopak;
 			}
 			if (touchx.phase == UnityEngine.TouchPhase.Stationary && this.EXIT.HitTest(touchx.position)) {
-				this.guiTexture.texture = this.exit;
+				this.EXIT.texture = this.exit;
 			} else if (touchx.phase == UnityEngine.TouchPhase.Ended && (this.EXIT as Object) != null) {
-				this.guiTexture.texture = this.exitopak;
+				this.EXIT.texture = this.exitopak;
 			}
 		}
 	}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -111,22 +112,23 @@ public class MenuTests : Scene
             dynamic unlocker = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(trigger, null);
             GUITexture finish = unlocker.Finish = Button("Finish", 0.4f, 0.5f);
             var car = Add<BoxCollider>("car");
-            var player = n % 2 == 0;
-            if (player)
-            {
-                car.gameObject.tag = "Player";
-            }
+            car.gameObject.tag = "Player";
             Step();
+            Assert.False(finish.enabled);
+            // Another collider, such as a prop, ends nothing.
+            trigger.SendMessage("OnTriggerEnter", Add<BoxCollider>("prop"));
+            Assert.Equal(0, PlayerPrefs.GetInt("SavedLevel" + n));
             Assert.False(finish.enabled);
             trigger.SendMessage("OnTriggerEnter", car);
             Assert.Equal(n, PlayerPrefs.GetInt("SavedLevel" + n));
             Assert.True(finish.enabled);
-            Assert.Equal(player ? 0 : 1, Time.timeScale);
+            Assert.Equal(0, Time.timeScale);
             Step(19, 0.1f);
             Assert.Null(Application.loadedLevelName);
             Step(2, 0.1f);
             var menu = n == 30 || n == 40 || n == 48 ? "mainmenu" : n <= 23 ? "levelmenu" : "levelmenu2";
             Assert.Equal(menu, Application.loadedLevelName);
+            Assert.Equal(1, Time.timeScale);
         }
         Assert.Equal(36, found);
     }
@@ -187,19 +189,19 @@ public class MenuTests : Scene
     [Fact]
     public void Mainmenu_ShowsEachButtonsTouchedImageWhileAFingerRestsOnIt()
     {
-        var image = Add<GUITexture>("main menu");
-        var menu = image.gameObject.AddComponent<mainmenu>();
+        var menu = Add<mainmenu>("main menu");
         (menu.play, menu.playopak, menu.rate, menu.rateopak, menu.exit, menu.exitopak) =
             (new Texture2D(), new Texture2D(), new Texture2D(), new Texture2D(), new Texture2D(), new Texture2D());
         var buttons = new[] { Button("PLAY", 0.1f, 0.5f), Button("RATE", 0.4f, 0.5f), Button("EXIT", 0.7f, 0.5f) };
+        var translucent = new[] { menu.playopak, menu.rateopak, menu.exitopak };
         Step();
-        Assert.Same(menu.exitopak, image.texture);
+        Assert.Equal(translucent, buttons.Select(b => b.texture));
         foreach (var (button, touched) in new[] { (buttons[0], menu.play), (buttons[1], menu.rate), (buttons[2], menu.exit) })
         {
             Touch(TouchPhase.Stationary, Centre(button));
-            Assert.Same(touched, image.texture);
+            Assert.Same(touched, button.texture);
             Touch(TouchPhase.Ended, Centre(button));
-            Assert.Same(menu.exitopak, image.texture);
+            Assert.Equal(translucent, buttons.Select(b => b.texture));
         }
     }
 
