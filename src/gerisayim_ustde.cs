@@ -8,6 +8,8 @@ using System.Collections;
 [System.Serializable] 
 public class gerisayım : MonoBehaviour {
 	private float startTime;	
+	// Set by the first Wait, so the starts that follow only sample the alpha again.
+	private bool timeUp;
 	public GUIText timesup;
 	public string textTime;
 	
@@ -36,11 +38,15 @@ public class gerisayım : MonoBehaviour {
 		// blinks between visible and hidden.
 		color.a = Mathf.Sin(Time.time*5);
 		timesup.color = color;
+		if (timeUp) {
+			yield break;
+		}
+		timeUp = true;
 		// Slows the game to half speed; WaitForSeconds counts scaled time, so the 2 s wait lasts
 		// about 4 real seconds.
 		Time.timeScale = 0.5F;
 		yield return new WaitForSeconds(2);
-		
+		Time.timeScale = 1;
 		Application.LoadLevel("stagemenu");
 	}   
 	

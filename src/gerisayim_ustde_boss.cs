@@ -7,6 +7,8 @@ using System.Collections;
 [System.Serializable] 
 public class gerisayım2 : MonoBehaviour {
 	private float startTime;
+	// Set by the first Wait, so the starts that follow only sample the alpha again.
+	private bool timeUp;
 	public GUIText timesup;
 	public string textTime;
 	
@@ -34,10 +36,14 @@ public class gerisayım2 : MonoBehaviour {
 		// Alpha follows a sine of the time, so the text blinks between visible and hidden.
 		color.a = Mathf.Sin(Time.time*5);
 		timesup.color = color;
+		if (timeUp) {
+			yield break;
+		}
+		timeUp = true;
 		// Half speed; the 2 s scaled wait below lasts about 4 real seconds.
 		Time.timeScale = 0.5F;
 		yield return new WaitForSeconds(2);
-		
+		Time.timeScale = 1;
 		Application.LoadLevel("MainMenu");
 	}   
 	

@@ -86,6 +86,7 @@ public class LevelObjectTests : Scene
             Assert.Null(Application.loadedLevelName);
             Step(1, 0.4f);
             Assert.Equal(scene, Application.loadedLevelName);
+            Assert.Equal(1, Time.timeScale);
         }
         Case(o => o.AddComponent<gerisayım>(), "stagemenu");
         Case(o => o.AddComponent<gerisayım2>(), "MainMenu");
