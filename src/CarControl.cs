@@ -1,7 +1,5 @@
 using System;
-using System.Runtime.CompilerServices;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 [Serializable]
 [AddComponentMenu("Vehicle/CarControl")]
@@ -50,16 +48,14 @@ public class CarControl : MonoBehaviour {
         this.direksiyonAndroid = ((DireksiyonAndroid)(GameObject.Find("Direksiyon").GetComponent("DireksiyonAndroid")));
         // Scale the marker's local offset by the car's scale so the centre of mass matches the
         // rendered body.
-        rigidbody.centerOfMass = new Vector3(((this.COM.localPosition.x * transform.localScale.x)
-                        + 0), ((this.COM.localPosition.y * transform.localScale.y)
-                        + 0), ((this.COM.localPosition.z * transform.localScale.z)
-                        + 0));
+        rigidbody.centerOfMass = new Vector3((this.COM.localPosition.x * transform.localScale.x),
+                        (this.COM.localPosition.y * transform.localScale.y),
+                        (this.COM.localPosition.z * transform.localScale.z));
         this.motorInputTouch = 0;
         this.skidAudio.enabled = false;
     }
     
     public virtual void Update() {
-        var vitespan = true;
         var wheelHit = default(WheelHit);
         var i = 0;
         var data = Input.touches;
@@ -86,7 +82,7 @@ public class CarControl : MonoBehaviour {
             }
             if ((data[i].phase == TouchPhase.Began) && this.vites.HitTest(data[i].position)) {
                 // Each new tap on the gear button flips forward and reverse.
-                if (this.vitesmi == vitespan) {
+                if (this.vitesmi) {
                     this.vitesmi = false;
                 }
                 else {
@@ -94,8 +90,7 @@ public class CarControl : MonoBehaviour {
                 }
             }
             // Metres per second times 3.6 gives km/h, e.g. 10 m/s reads 36.
-            this.Speed = ((rigidbody.velocity.magnitude * 3.6f)
-                        + 0);
+            this.Speed = (rigidbody.velocity.magnitude * 3.6f);
             // Drag rises with speed, e.g. 20 m/s gives 0.2.
             rigidbody.drag = (rigidbody.velocity.magnitude / 100);
             // Engine RPM comes from the front wheels' average rpm times the current ratio, so
@@ -187,7 +182,7 @@ public class CarControl : MonoBehaviour {
             AppropriateGear = this.CurrentGear;
             // Downshift scans from the last ratio back and takes the first that keeps RPM above
             // the minimum; if none does, the gear stays.
-            for (var j = (this.GearRatio.Length - 1); (j >= 0); j += -1) {
+            for (var j = (this.GearRatio.Length - 1); (j >= 0); j--) {
                 if (((this.Wheel_RL.rpm * this.GearRatio[j]) > this.MinEngineRPM)) {
                     AppropriateGear = j;
                     break;

@@ -1,7 +1,5 @@
 using System;
-using System.Runtime.CompilerServices;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 [Serializable]
 [AddComponentMenu("Vehicle/CarControl")]
@@ -47,17 +45,15 @@ public class CarControldrift : MonoBehaviour {
     }
     
     public virtual void Start() {
-        var mode = true;
         this.direksiyonAndroid = ((DireksiyonAndroid)(GameObject.Find("Direksiyon").GetComponent("DireksiyonAndroid")));
-        rigidbody.centerOfMass = new Vector3(((this.COM.localPosition.x * transform.localScale.x)
-                        + 0), ((this.COM.localPosition.y * transform.localScale.y)
-                        + 0), ((this.COM.localPosition.z * transform.localScale.z)
-                        + 0));
+        rigidbody.centerOfMass = new Vector3((this.COM.localPosition.x * transform.localScale.x),
+                        (this.COM.localPosition.y * transform.localScale.y),
+                        (this.COM.localPosition.z * transform.localScale.z));
         this.motorInputTouch = 0;
         this.skidAudio.enabled = false;
         // gamemode.mode true shows the on-screen wheel and puts the brake at the right; false
         // hides it and moves the brake left for tilt steering.
-        if ((gamemode.mode == mode)) {
+        if (gamemode.mode) {
             this.direksiyon.gameObject.active = true;
             this.BrakeButton.transform.position = new Vector3(0.7626877f, 0.1015453f, 0);
         }
@@ -68,7 +64,6 @@ public class CarControldrift : MonoBehaviour {
     }
     
     public virtual void Update() {
-        var vitespan = true;
         var wheelHit = default(WheelHit);
         var i = 0;
         var data = Input.touches;
@@ -89,15 +84,14 @@ public class CarControldrift : MonoBehaviour {
                 }
             }
             if ((data[i].phase == TouchPhase.Began) && this.vites.HitTest(data[i].position)) {
-                if (this.vitesmi == vitespan) {
+                if (this.vitesmi) {
                     this.vitesmi = false;
                 }
                 else {
                     this.vitesmi = true;
                 }
             }
-            this.Speed = ((rigidbody.velocity.magnitude * 3.6f)
-                        + 0);
+            this.Speed = (rigidbody.velocity.magnitude * 3.6f);
             rigidbody.drag = (rigidbody.velocity.magnitude / 100);
             this.EngineRPM = (((this.Wheel_FL.rpm + this.Wheel_FR.rpm) / 2) * this.GearRatio[this.CurrentGear]);
             this.ShiftGears();
@@ -110,7 +104,7 @@ public class CarControldrift : MonoBehaviour {
             }
             // Wheel mode reads the dragged wheel; tilt mode uses the accelerometer's x at twice
             // the steer angle.
-            if ((gamemode.mode == vitespan)) {
+            if (gamemode.mode) {
                 this.Wheel_FL.steerAngle = (this.SteerAngle * this.direksiyonAndroid.EgimiAl());
                 this.Wheel_FR.steerAngle = (this.SteerAngle * this.direksiyonAndroid.EgimiAl());
             }
@@ -179,21 +173,17 @@ public class CarControldrift : MonoBehaviour {
         if ((rigidbody.drag <= 0.1f)) {
             if ((this.Wheel_RL.sidewaysFriction.asymptoteValue >= 0.1f)) {
                 // NORMAL KAYGANLIK
-                float rearLeftValue = (this.Wheel_RL.sidewaysFriction.asymptoteValue - 0.018f);
                 var rearLeftCurve = this.Wheel_RL.sidewaysFriction;
-                rearLeftCurve.asymptoteValue = rearLeftValue;
+                rearLeftCurve.asymptoteValue -= 0.018f;
                 this.Wheel_RL.sidewaysFriction = rearLeftCurve;
-                float rearRightValue = (this.Wheel_RR.sidewaysFriction.asymptoteValue - 0.018f);
                 var rearRightCurve = this.Wheel_RR.sidewaysFriction;
-                rearRightCurve.asymptoteValue = rearRightValue;
+                rearRightCurve.asymptoteValue -= 0.018f;
                 this.Wheel_RR.sidewaysFriction = rearRightCurve;
-                float frontLeftSlip = (this.Wheel_FL.sidewaysFriction.asymptoteSlip - 0.025f);
                 var frontLeftCurve = this.Wheel_FL.sidewaysFriction;
-                frontLeftCurve.asymptoteSlip = frontLeftSlip;
+                frontLeftCurve.asymptoteSlip -= 0.025f;
                 this.Wheel_FL.sidewaysFriction = frontLeftCurve;
-                float frontRightSlip = (this.Wheel_FR.sidewaysFriction.asymptoteSlip - 0.025f);
                 var frontRightCurve = this.Wheel_FR.sidewaysFriction;
-                frontRightCurve.asymptoteSlip = frontRightSlip;
+                frontRightCurve.asymptoteSlip -= 0.025f;
                 this.Wheel_FR.sidewaysFriction = frontRightCurve;
             }
         }
@@ -203,21 +193,17 @@ public class CarControldrift : MonoBehaviour {
             if ((rigidbody.drag < 2)) {
                 if ((this.Wheel_RL.sidewaysFriction.asymptoteValue < 1.2f)) {
                     // KAYGANLIK
-                    float rearLeftValue = (this.Wheel_RL.sidewaysFriction.asymptoteValue + 0.02f);
                     var rearLeftCurve = this.Wheel_RL.sidewaysFriction;
-                    rearLeftCurve.asymptoteValue = rearLeftValue;
+                    rearLeftCurve.asymptoteValue += 0.02f;
                     this.Wheel_RL.sidewaysFriction = rearLeftCurve;
-                    float rearRightValue = (this.Wheel_RR.sidewaysFriction.asymptoteValue + 0.02f);
                     var rearRightCurve = this.Wheel_RR.sidewaysFriction;
-                    rearRightCurve.asymptoteValue = rearRightValue;
+                    rearRightCurve.asymptoteValue += 0.02f;
                     this.Wheel_RR.sidewaysFriction = rearRightCurve;
-                    int frontLeftSlip = 2;
                     var frontLeftCurve = this.Wheel_FL.sidewaysFriction;
-                    frontLeftCurve.asymptoteSlip = frontLeftSlip;
+                    frontLeftCurve.asymptoteSlip = 2;
                     this.Wheel_FL.sidewaysFriction = frontLeftCurve;
-                    int frontRightSlip = 2;
                     var frontRightCurve = this.Wheel_FR.sidewaysFriction;
-                    frontRightCurve.asymptoteSlip = frontRightSlip;
+                    frontRightCurve.asymptoteSlip = 2;
                     this.Wheel_FR.sidewaysFriction = frontRightCurve;
                 }
             }
@@ -225,13 +211,11 @@ public class CarControldrift : MonoBehaviour {
         // At 0.12 drag or more, front forward stiffness rises 0.01 per frame up to about 0.12.
         if ((rigidbody.drag >= 0.12f)) {
             if ((this.Wheel_FL.forwardFriction.stiffness < 0.12f)) {
-                float frontLeftStiffness = (this.Wheel_FL.forwardFriction.stiffness + 0.01f);
                 var frontLeftForward = this.Wheel_FL.forwardFriction;
-                frontLeftForward.stiffness = frontLeftStiffness;
+                frontLeftForward.stiffness += 0.01f;
                 this.Wheel_FL.forwardFriction = frontLeftForward;
-                float frontRightStiffness = (this.Wheel_FR.forwardFriction.stiffness + 0.01f);
                 var frontRightForward = this.Wheel_FR.forwardFriction;
-                frontRightForward.stiffness = frontRightStiffness;
+                frontRightForward.stiffness += 0.01f;
                 this.Wheel_FR.forwardFriction = frontRightForward;
             }
         }
@@ -239,13 +223,11 @@ public class CarControldrift : MonoBehaviour {
             // Between 0.05 and 0.12 drag, front stiffness drops 0.03 per frame while above 0.07.
             if ((rigidbody.drag > 0.05f)) {
                 if ((this.Wheel_FL.forwardFriction.stiffness > 0.07f)) {
-                    float frontLeftStiffness = (this.Wheel_FL.forwardFriction.stiffness - 0.03f);
                     var frontLeftForward = this.Wheel_FL.forwardFriction;
-                    frontLeftForward.stiffness = frontLeftStiffness;
+                    frontLeftForward.stiffness -= 0.03f;
                     this.Wheel_FL.forwardFriction = frontLeftForward;
-                    float frontRightStiffness = (this.Wheel_FR.forwardFriction.stiffness - 0.03f);
                     var frontRightForward = this.Wheel_FR.forwardFriction;
-                    frontRightForward.stiffness = frontRightStiffness;
+                    frontRightForward.stiffness -= 0.03f;
                     this.Wheel_FR.forwardFriction = frontRightForward;
                 }
             }
@@ -269,7 +251,7 @@ public class CarControldrift : MonoBehaviour {
         }
         if ((this.EngineRPM <= this.MinEngineRPM)) {
             AppropriateGear = this.CurrentGear;
-            for (var j = (this.GearRatio.Length - 1); (j >= 0); j += -1) {
+            for (var j = (this.GearRatio.Length - 1); (j >= 0); j--) {
                 if (((this.Wheel_RL.rpm * this.GearRatio[j]) > this.MinEngineRPM)) {
                     AppropriateGear = j;
                     break;

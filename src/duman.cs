@@ -26,9 +26,8 @@ public class duman : MonoBehaviour
         this.skidMarkPrefab.gameObject.active = false;
         this.skidSmoke.transform.position = this.transform.position;
         // Smoke starts smokeDepth below this object, e.g. y 2 with depth 1 gives y 1.
-        var smokeY = this.skidSmoke.transform.position.y - this.smokeDepth;
         var smokePosition = this.skidSmoke.transform.position;
-        smokePosition.y = smokeY;
+        smokePosition.y -= this.smokeDepth;
         this.skidSmoke.transform.position = smokePosition;
     }
     
@@ -49,8 +48,8 @@ public class duman : MonoBehaviour
         
         var correspondingGroundHit = new WheelHit();
         this.CorrespondingCollider.GetGroundHit(out correspondingGroundHit);
-        // Every slip at or below 0.6 also meets the second test, so the else branch runs only from
-        // 0.6 to 0.75; above 0.75 nothing changes.
+        // Every slip at or below 0.6 also meets the second test, so the 0.75 bound never decides:
+        // above 0.6 the smoke and the mark are on, otherwise both are off.
         if (Mathf.Abs(correspondingGroundHit.sidewaysSlip) > 0.6f)
         {
             this.skidSmoke.particleEmitter.emit = true;

@@ -34,20 +34,18 @@ public class yanlama : MonoBehaviour
         // below it.
         if (Mathf.Abs(correspondingGroundHit.sidewaysSlip) >= 0.33f)
         {
-            var slidingStiffness = 0.029f;
             // WheelFrictionCurve is a struct: change a copy, then assign it back or the collider
             // keeps its old curve.
             var slidingFriction = this.CorrespondingCollider.sidewaysFriction;
-            slidingFriction.stiffness = slidingStiffness;
+            slidingFriction.stiffness = 0.029f;
             this.CorrespondingCollider.sidewaysFriction = slidingFriction;
         }
         else if (Mathf.Abs(correspondingGroundHit.sidewaysSlip) <= 0.33f)
         {
             // Grip stiffness is about three times the sliding value, so a sliding tyre holds much
             // less sideways.
-            var gripStiffness = 0.095f;
             var gripFriction = this.CorrespondingCollider.sidewaysFriction;
-            gripFriction.stiffness = gripStiffness;
+            gripFriction.stiffness = 0.095f;
             this.CorrespondingCollider.sidewaysFriction = gripFriction;
         }
     }

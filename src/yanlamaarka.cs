@@ -32,20 +32,18 @@ public class yanlamaarka : MonoBehaviour
         // At exactly 0.8 the first test wins, so the grip branch covers only slip below 0.8.
         if (Mathf.Abs(correspondingGroundHit.sidewaysSlip) >= 0.8f)
         {
-            var slidingStiffness = 0.035f;
             // The friction curve is a struct copy; it takes effect only when assigned back to the
             // collider.
             var slidingFriction = this.CorrespondingCollider.sidewaysFriction;
-            slidingFriction.stiffness = slidingStiffness;
+            slidingFriction.stiffness = 0.035f;
             this.CorrespondingCollider.sidewaysFriction = slidingFriction;
         }
         else if (Mathf.Abs(correspondingGroundHit.sidewaysSlip) <= 0.8f)
         {
             // Any slip below 0.8 restores 0.05, so stiffness switches at one threshold with no
             // hysteresis.
-            var gripStiffness = 0.05f;
             var gripFriction = this.CorrespondingCollider.sidewaysFriction;
-            gripFriction.stiffness = gripStiffness;
+            gripFriction.stiffness = 0.05f;
             this.CorrespondingCollider.sidewaysFriction = gripFriction;
         }
     }

@@ -33,19 +33,17 @@ public class yanlamaarkayeni : MonoBehaviour
         this.CorrespondingCollider.GetGroundHit(out correspondingGroundHit);
         if (Mathf.Abs(correspondingGroundHit.sidewaysSlip) >= 0.8f)
         {
-            var slidingStiffness = 0.035f;
             // Sideways friction comes back as a struct copy, so it must be written back for the
             // change to apply.
             var slidingFriction = this.CorrespondingCollider.sidewaysFriction;
-            slidingFriction.stiffness = slidingStiffness;
+            slidingFriction.stiffness = 0.035f;
             this.CorrespondingCollider.sidewaysFriction = slidingFriction;
         }
         else if (Mathf.Abs(correspondingGroundHit.sidewaysSlip) <= 0.8f)
         {
             // Stiffness returns to 0.05 as soon as slip falls under 0.8.
-            var gripStiffness = 0.05f;
             var gripFriction = this.CorrespondingCollider.sidewaysFriction;
-            gripFriction.stiffness = gripStiffness;
+            gripFriction.stiffness = 0.05f;
             this.CorrespondingCollider.sidewaysFriction = gripFriction;
         }
     }

@@ -33,18 +33,16 @@ public class yanlamaön : MonoBehaviour
         // Exactly 0.85 counts as sliding, since this test runs before the grip test.
         if (Mathf.Abs(correspondingGroundHit.sidewaysSlip) >= 0.85f)
         {
-            var slidingStiffness = 0.04f;
             // Struct copy of the friction curve; assigning it back is what changes the collider.
             var slidingFriction = this.CorrespondingCollider.sidewaysFriction;
-            slidingFriction.stiffness = slidingStiffness;
+            slidingFriction.stiffness = 0.04f;
             this.CorrespondingCollider.sidewaysFriction = slidingFriction;
         }
         else if (Mathf.Abs(correspondingGroundHit.sidewaysSlip) <= 0.85f)
         {
             // The gap between 0.04 and 0.05 is small, so sliding loosens grip only slightly here.
-            var gripStiffness = 0.05f;
             var gripFriction = this.CorrespondingCollider.sidewaysFriction;
-            gripFriction.stiffness = gripStiffness;
+            gripFriction.stiffness = 0.05f;
             this.CorrespondingCollider.sidewaysFriction = gripFriction;
         }
     }

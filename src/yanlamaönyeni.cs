@@ -33,18 +33,16 @@ public class yanlamaönyeni : MonoBehaviour
         this.CorrespondingCollider.GetGroundHit(out correspondingGroundHit);
         if (Mathf.Abs(correspondingGroundHit.sidewaysSlip) >= 0.85f)
         {
-            var slidingStiffness = 0.04f;
             // The friction curve is a struct, so edits to this copy apply only after assignment
             // back.
             var slidingFriction = this.CorrespondingCollider.sidewaysFriction;
-            slidingFriction.stiffness = slidingStiffness;
+            slidingFriction.stiffness = 0.04f;
             this.CorrespondingCollider.sidewaysFriction = slidingFriction;
         }
         else if (Mathf.Abs(correspondingGroundHit.sidewaysSlip) <= 0.85f)
         {
-            var gripStiffness = 0.05f;
             var gripFriction = this.CorrespondingCollider.sidewaysFriction;
-            gripFriction.stiffness = gripStiffness;
+            gripFriction.stiffness = 0.05f;
             this.CorrespondingCollider.sidewaysFriction = gripFriction;
         }
     }
