@@ -41,8 +41,7 @@ public class Direksiyon : MonoBehaviour {
     public virtual void Update() {
         print(this.direksiyonEgim);
         if (this.direksiyonTutuluyor) {
-            var direksiyonIstegi = new Vector2();
-            direksiyonIstegi = Input.mousePosition;
+            Vector2 direksiyonIstegi = Input.mousePosition;
             // Vector2.Angle gives 0 to 180 only, so the side of the centre decides the turn
             // direction.
             var egimAcisi = Vector2.Angle(Vector2.up, (direksiyonIstegi - this.direksiyonMerkez));
@@ -79,7 +78,7 @@ public class Direksiyon : MonoBehaviour {
             }
             // Released wheel returns to centre at direksiyonDuzelmeHizi degrees per second,
             // snapping to 0 when one step would overshoot.
-            if (!Mathf.Approximately(((float)0), this.direksiyonEgim)) {
+            if (!Mathf.Approximately(0, this.direksiyonEgim)) {
                 var duzelmeAdimi = (this.direksiyonDuzelmeHizi * Time.deltaTime);
                 if ((Mathf.Abs(duzelmeAdimi) > Mathf.Abs(this.direksiyonEgim))) {
                     this.direksiyonEgim = 0;

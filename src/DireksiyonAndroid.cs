@@ -96,7 +96,7 @@ public class DireksiyonAndroid : MonoBehaviour {
                     i = (i + 1);
                 }
             }
-            if (!Mathf.Approximately(((float)0), this.direksiyonEgim)) {
+            if (!Mathf.Approximately(0, this.direksiyonEgim)) {
                 var duzelmeAdimi = (this.direksiyonDuzelmeHizi * Time.deltaTime);
                 if ((Mathf.Abs(duzelmeAdimi) > Mathf.Abs(this.direksiyonEgim))) {
                     this.direksiyonEgim = 0;

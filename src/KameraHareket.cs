@@ -22,9 +22,7 @@ public class KameraHareket : MonoBehaviour
         // The pivot follows the vehicle, so the camera orbits around it.
         transform.position = Tractor.position;
 
-        Vector2 deger = Vector2.zero;
-
-        deger = joystick.sonuc;
+        Vector2 deger = joystick.sonuc;
 
         // A full joystick deflection turns the view 80 degrees per second, yaw on x and pitch on
         // y.

@@ -39,8 +39,6 @@ public class gamemode : MonoBehaviour
     
     public virtual void Update()
     {
-        // Fixed true, used to check whether the collect option is the one shown.
-        var collectSelected = true;
         // Sine alpha makes the drift text pulse; about 1.6 cycles per second, and negative values
         // leave it fully clear.
         var alpha = Mathf.Sin(Time.time * 5);
@@ -51,7 +49,7 @@ public class gamemode : MonoBehaviour
             var index = 0;
             {
                 var touches = Input.touches;
-                for (var count = ((System.Array)touches).Length; index < count; index ++ )
+                for (var count = touches.Length; index < count; index ++ )
                 {
                     // Collect and free are exclusive; showing one hides the other, which the drift
                     // tap reads later.
@@ -91,7 +89,7 @@ public class gamemode : MonoBehaviour
                     {
                         this.click.Play();
                         // Collect shown loads "stagemenu"; otherwise "choose level" loads.
-                        if (this.collectgui.guiTexture.active == collectSelected)
+                        if (this.collectgui.guiTexture.active)
                         {
                             Application.LoadLevel("stagemenu");
                         }

@@ -146,15 +146,13 @@ public class jantmenu : MonoBehaviour {
 	public void Update () {
 		
 	
-	// Compared against active, so "== tt" reads as "is active".
-	bool tt = true;	
 //if jantina tıklanırsa açılır
 	foreach(Touch t in Input.touches) {
 		// The toggle acts on Began, so holding a finger down flips the panel once, not every
 		// frame.
 		if (t.phase == TouchPhase.Began && jantcont.HitTest(t.position)) { 
 			// Flips the panel: open closes and closed opens.
-			if (tekers.gameObject.active == tt) {
+			if (tekers.gameObject.active) {
 				tekers.gameObject.active = false;	
 			}  else if (tekers.gameObject.active == false) {	
 				tekers.gameObject.active = true;
@@ -162,7 +160,7 @@ public class jantmenu : MonoBehaviour {
 		}
 		
 	// if jant1 e tıklanırsa jant 1 e çevirmek
-	if (t.phase == TouchPhase.Ended && jant1.HitTest(t.position) && tekers.gameObject.active == tt) {
+	if (t.phase == TouchPhase.Ended && jant1.HitTest(t.position) && tekers.gameObject.active) {
 		
 		// Selection acts on Ended, so a choice is made when the finger lifts off the label.
 		jant1s =true;
@@ -220,7 +218,7 @@ public class jantmenu : MonoBehaviour {
 		}
 
 		// if jant2 e tıklanırsa jant 2 ye çevirmek
-		if (t.phase == TouchPhase.Ended && jant2.HitTest(t.position) && tekers.gameObject.active == tt ) {
+		if (t.phase == TouchPhase.Ended && jant2.HitTest(t.position) && tekers.gameObject.active ) {
 			
 		// Rim 2 selected: the flags and the shown models switch together, so they stay in step.
 		jant2s =true;
@@ -279,7 +277,7 @@ public class jantmenu : MonoBehaviour {
 		}
 		
 		// if jant3 e tıklanırsa jant 3 e çevirmek
-		if (t.phase == TouchPhase.Ended && jant3.HitTest(t.position) && tekers.gameObject.active == tt ) {
+		if (t.phase == TouchPhase.Ended && jant3.HitTest(t.position) && tekers.gameObject.active ) {
 		// Rim 3 selected; the other three flags are cleared.
 		jant3s =true;
 		jant2s = false;
@@ -337,7 +335,7 @@ public class jantmenu : MonoBehaviour {
 		}
 		
 		// if jant4 e tıklanırsa jant 4 e çevirmek
-		if (t.phase == TouchPhase.Ended && jant4.HitTest(t.position) && tekers.gameObject.active == tt) {
+		if (t.phase == TouchPhase.Ended && jant4.HitTest(t.position) && tekers.gameObject.active) {
 			// Rim 4 selected; the other three flags are cleared.
 			jant4s =true;
 			jant2s = false;

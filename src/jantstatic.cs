@@ -13,10 +13,8 @@ public class jantstatic : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		// Used as the comparison value, so "== tt" means the flag is set.
-		bool tt = true;
 		// jantmenu keeps exactly one flag true, so only one of these four blocks runs in a frame.
-		if (jantmenu.jant1s == tt) {
+		if (jantmenu.jant1s) {
 				
 	
 		//jant 1 ise
@@ -71,7 +69,7 @@ public class jantstatic : MonoBehaviour {
 		}
 		
 			// Rim 2 branch; same layout as rim 1, using the teker2 objects.
-			if (jantmenu.jant2s == tt) {
+			if (jantmenu.jant2s) {
 		
 		// jant2ise 
 		//car1
@@ -126,7 +124,7 @@ public class jantstatic : MonoBehaviour {
 			}
 		
 		//if jant 3 ise
-		if (jantmenu.jant3s == tt) {
+		if (jantmenu.jant3s) {
 				
 	
 		//car1
@@ -180,7 +178,7 @@ public class jantstatic : MonoBehaviour {
 		}
 		
 		//if jant 4 ise
-		if (jantmenu.jant4s == tt) {
+		if (jantmenu.jant4s) {
 				
 	
 		//car1

@@ -314,7 +314,7 @@ public class levelkontrol : MonoBehaviour {
 			level19Locked.enabled=true;
 			level19Collider.SetActive(false);
 		}
-		if (levelReached19 == 19 ){;
+		if (levelReached19 == 19 ){
 			level20Unlocked.enabled=true;
 			level20Locked.enabled=false;
 			level20Collider.SetActive(true);

@@ -34,7 +34,7 @@ public class sound : MonoBehaviour
             var index = 0;
             {
                 var touches = Input.touches;
-                for (var count = ((System.Array)touches).Length; index < count; index ++ )
+                for (var count = touches.Length; index < count; index ++ )
                 {
                     // Only a touch's first frame counts, so holding a finger on the button does
                     // not toggle every frame.

@@ -31,7 +31,7 @@ public class vites : MonoBehaviour
             var index = 0;
             {
                 var touches = Input.touches;
-                for (var count = ((System.Array)touches).Length; index < count; index ++ )
+                for (var count = touches.Length; index < count; index ++ )
                 {
                     // Reacts only on TouchPhase.Began, so one tap flips the gear once.
                     if (touches[index].phase == TouchPhase.Began && this.guiTexture.HitTest(touches[index].position))
